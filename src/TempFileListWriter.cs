@@ -1,0 +1,9 @@
+using Microsoft.VisualBasic;
+
+
+namespace DupliDelete
+{
+    public class TempFileListWriter
+    {
+    }
+}
