@@ -177,20 +177,20 @@ namespace DupliDelete
 
             GlobalBuffers.folders_ok_clicked = true;
 
-            GlobalBuffers.CheckByRegularExpressionData = new CheckByRegularExpressionData();
+            GlobalBuffers.CheckByRegExpressionData = new CheckByRegExpressionData();
 
-            GlobalBuffers.CheckByRegularExpressionData.CheckOnlyOne = checkOneCheckbox.Checked;
-            GlobalBuffers.CheckByRegularExpressionData.PersistentCheck = persistenCheckCheckbox.Checked;
-            GlobalBuffers.CheckByRegularExpressionData.Expression = expressionBox.Text;
+            GlobalBuffers.CheckByRegExpressionData.CheckOnlyOne = checkOneCheckbox.Checked;
+            GlobalBuffers.CheckByRegExpressionData.PersistentCheck = persistenCheckCheckbox.Checked;
+            GlobalBuffers.CheckByRegExpressionData.Expression = expressionBox.Text;
 
             if (matchCombo.SelectedIndex == 0)
-                GlobalBuffers.CheckByRegularExpressionData.MatchType = CheckByRegularExpressionData.Match.EntirePath;
+                GlobalBuffers.CheckByRegExpressionData.SpecifiedPathPart = CheckByRegExpressionData.PathPart.All;
             else if (matchCombo.SelectedIndex == 1)
-                GlobalBuffers.CheckByRegularExpressionData.MatchType = CheckByRegularExpressionData.Match.Filename;
+                GlobalBuffers.CheckByRegExpressionData.SpecifiedPathPart = CheckByRegExpressionData.PathPart.Filename;
             else if (matchCombo.SelectedIndex == 2)
-                GlobalBuffers.CheckByRegularExpressionData.MatchType = CheckByRegularExpressionData.Match.Extension;
+                GlobalBuffers.CheckByRegExpressionData.SpecifiedPathPart = CheckByRegExpressionData.PathPart.Extension;
             else if (matchCombo.SelectedIndex == 3)
-                GlobalBuffers.CheckByRegularExpressionData.MatchType = CheckByRegularExpressionData.Match.FilenameAndExtension;
+                GlobalBuffers.CheckByRegExpressionData.SpecifiedPathPart = CheckByRegExpressionData.PathPart.FilenameAndExtension;
 
             this.Close();
         }

@@ -740,35 +740,11 @@ namespace DupliDelete
 
 
         /// <summary>
-        /// Cuts to at most two decimals without rounding: 1,600,000 bytes gives "1.52 MB". A
-        /// decimal separator other than "." leaves the full number. Sizes of 1024 TB or more return
-        /// an empty string.
+        /// The file's size in the format of DuplicateListView.FormatSizeString.
         /// </summary>
         private static string formatSizeString(ObjectInfo file_info)
         {
-            string ret_size = "";
-            if (file_info.Size < 1024 && file_info.Size != 1)
-                ret_size = file_info.Size.ToString() + " bytes";
-            else if (file_info.Size == 1)
-                ret_size = (file_info.Size).ToString() + " byte";
-            else if (file_info.Size >= 1024 && file_info.Size < 1048576)
-                ret_size = (file_info.Size / 1024).ToString() + " KB";
-            else if (file_info.Size >= 1048576 && file_info.Size < 1073741824)
-            {
-                ret_size = (file_info.Size / 1024.0 / 1024.0).ToString();
-                ret_size = ret_size.Substring(0, ret_size.Contains(".") ? (ret_size.IndexOf(".") + (ret_size.IndexOf(".") > (ret_size.Length - 3) ? 2 : 3)) : ret_size.Length) + " MB";
-            }
-            else if (file_info.Size >= 1073741824 && file_info.Size < 1099511627776)
-            {
-                ret_size = (file_info.Size / 1024.0 / 1024.0 / 1024.0).ToString();
-                ret_size = ret_size.Substring(0, ret_size.Contains(".") ? (ret_size.IndexOf(".") + (ret_size.IndexOf(".") > (ret_size.Length - 3) ? 2 : 3)) : ret_size.Length) + " GB";
-            }
-            else if (file_info.Size >= 1099511627776 && file_info.Size < 1125899906842624)
-            {
-                ret_size = (file_info.Size / 1024.0 / 1024.0 / 1024.0 / 1024.0).ToString();
-                ret_size = ret_size.Substring(0, ret_size.Contains(".") ? (ret_size.IndexOf(".") + (ret_size.IndexOf(".") > (ret_size.Length - 3) ? 2 : 3)) : ret_size.Length) + " TB";
-            }
-            return ret_size;
+            return DuplicateListView.DuplicateListView.FormatSizeString(file_info.Size);
         }
         /// <summary>
         /// Expects "number unit" separated by a space. The number is parsed with the current

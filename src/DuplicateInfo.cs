@@ -6,8 +6,6 @@ using System.IO; //reading fiels and info
 using System.Collections; //arraylist
 
 
-using DupliDelete.Fingerprinting;
-
 namespace DupliDelete {
     /// <summary>
     /// Holds the sizes info about size and files with such sizes.
@@ -17,6 +15,23 @@ namespace DupliDelete {
         public long size = 0;
         public ObjectInfoCollection file_list = new ObjectInfoCollection();
         public ChecksumSumArrayList checksums = new ChecksumSumArrayList();
+    }
+
+    /// <summary>
+    /// Arraylist-based descendant that can hold only SizeInfo-type items.
+    /// </summary>
+    public class SizeInfoCollection : ArrayList {
+        public new SizeInfo this[int index] {
+            get { return (SizeInfo)base[index]; }
+            set { base[index] = value; }
+        }
+
+        /// <summary>
+        /// Returns the index of the new item.
+        /// </summary>
+        public int Add(SizeInfo value) {
+            return base.Add((object)value);
+        }
     }
 
     public class SizeList {

@@ -95,7 +95,6 @@ namespace DupliDelete
         public static MoveFilesData MoveFilesData;
         public static CheckByCrossReferenceData CheckByCrossReferenceData;
         public static CheckByRegExpressionData CheckByRegExpressionData;
-        public static CheckByRegularExpressionData CheckByRegularExpressionData;
 
         public static DuplicateGroupCollection Duplicates;
         public static DuplicateListView.DuplicateListView mainList;

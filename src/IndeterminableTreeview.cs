@@ -29,6 +29,7 @@ namespace DupliDelete
 		
 		private System.ComponentModel.IContainer components = null;
 		private bool MouseDownOnAdd = false;
+		private TreeNode AddButtonNode = null;
 		public event NodeAddClickedDelegate NodeAddClicked;
 
 		public IndeterminableTreeview()
@@ -77,8 +78,30 @@ namespace DupliDelete
 			DrawAddButton(e);
 		}
 
+		/// <summary>
+		/// Draws the add button, a "+" in the strip, on the row of the node under the mouse, pressed
+		/// while the mouse is down on it. Pending repaints are done first, so they don't paint over it.
+		/// </summary>
 		private void DrawAddButton(MouseEventArgs e)
 		{
+			TreeNode node = GetNodeAt(0, e.Y);
+			if (node != AddButtonNode)
+			{
+				AddButtonNode = node;
+				Invalidate();
+			}
+			Update();
+			if (node == null) return;
+
+			NodeHeight position = ResolveItemPosition(node);
+			if (position == null) return;
+			int end = position.End == 0 ? Height : position.End;
+
+			using (Graphics g = CreateGraphics())
+			{
+				ButtonRenderer.DrawButton(g, new Rectangle(this.Width - 60, position.Start, 40, end - position.Start), "+", Font, false,
+					MouseDownOnAdd ? System.Windows.Forms.VisualStyles.PushButtonState.Pressed : System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+			}
 		}
 
 		/// <summary>

@@ -4,6 +4,32 @@ using System.Collections.Generic;
 
 namespace DupliDelete
 {
+    // Options that every check job has
+    [Serializable()]
+    public class CheckJobDialogData
+    {
+        public bool PersistentCheck = false;
+        public bool CheckOnlyOne = false;
+    };
+
+    // Checking via date
+    [Serializable()]
+    public class CheckByDateData : CheckJobDialogData
+    {
+    };
+
+    // Checking all except some
+    [Serializable()]
+    public class CheckExceptData : CheckJobDialogData
+    {
+    };
+
+    // Moving the checked files
+    [Serializable()]
+    public class MoveFilesData
+    {
+    };
+
     // Checking via extension
     [Serializable()]
     public class CheckByExtensionData : CheckJobDialogData

@@ -28,7 +28,7 @@ namespace DupliDelete
 		/// Besides storing the sum, this links it back onto the given file info, so a null
 		/// file_info throws after the value is already added.
 		/// </summary>
-		public new int Add(ChecksumSum value, FILEINFO file_info)
+		public new int Add(ChecksumSum value, ObjectInfo file_info)
 		{
 			int lIndex;
 

@@ -41,8 +41,8 @@ namespace DupliDelete
         /// </summary>
         public int Index = 0;
         /// <summary>
-        /// Column of the current row, kept in 0..99 between calls. It rolls to 0 and moves Unit on
-        /// as soon as it reaches 100, so column 100 is never read.
+        /// Column of the current row, kept in 0..100 between calls, as GetPercentage gives 0 to
+        /// 100. It rolls to 0 and moves Unit on as soon as it passes 100.
         /// </summary>
         public int Percentage = 0;
         /// <summary>
@@ -67,10 +67,10 @@ namespace DupliDelete
         }
 
         /// <summary>
-        /// Returns the next file, or null with Status set to NoMoreFiles once all 2,500 cells (25
-        /// rows of 100 columns) have been passed. Cells are visited in order: Unit 0 to 24, and
-        /// within each Unit, Percentage 0 to 99. Empty cells are skipped within the same call. Each
-        /// skip moves Percentage on by one, so one call loops at most 2,500 times. An entirely
+        /// Returns the next file, or null with Status set to NoMoreFiles once all 2,525 cells (25
+        /// rows of 101 columns) have been passed. Cells are visited in order: Unit 0 to 24, and
+        /// within each Unit, Percentage 0 to 100. Empty cells are skipped within the same call. Each
+        /// skip moves Percentage on by one, so one call loops at most 2,525 times. An entirely
         /// empty tracker makes the first call return null with NoMoreFiles.
         /// </summary>
         public SizeInfo Enumerate()
@@ -106,10 +106,11 @@ namespace DupliDelete
                             Percentage++;
                         }
                         // This check must come after the column step above. A cell used up in
-                        // column 99 pushes Percentage to 100, and without this rollover the next
-                        // call would read column 100. For example, using up Unit 4, column 99
-                        // leaves Unit 5, column 0, so the next call starts on KilobyteArray row 0.
-                        if (Percentage == 100)
+                        // column 100 pushes Percentage to 101, and without this rollover the next
+                        // call would read past the last column. For example, using up Unit 4,
+                        // column 100 leaves Unit 5, column 0, so the next call starts on
+                        // KilobyteArray row 0.
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -124,9 +125,9 @@ namespace DupliDelete
                         // Empty cell: only the column moves on, and Index stays at 0 because
                         // nothing was read from this cell.
                         Percentage++;
-                        // The same rollover as on a hit. Skipping column 99 of Unit 24 sets Unit
+                        // The same rollover as on a hit. Skipping column 100 of Unit 24 sets Unit
                         // to 25, and the next pass reports NoMoreFiles.
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -145,7 +146,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -156,7 +157,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -175,7 +176,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -186,7 +187,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -205,7 +206,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -216,7 +217,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -235,7 +236,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -246,7 +247,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -267,7 +268,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -278,7 +279,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -297,7 +298,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -308,7 +309,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -327,7 +328,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -338,7 +339,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -357,7 +358,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -368,7 +369,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -387,7 +388,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -398,7 +399,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -418,7 +419,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -429,7 +430,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -448,7 +449,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -459,7 +460,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -478,7 +479,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -489,7 +490,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -508,7 +509,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -519,7 +520,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -538,7 +539,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -549,7 +550,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -569,7 +570,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -580,7 +581,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -599,7 +600,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -610,7 +611,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -629,7 +630,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -640,7 +641,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -659,7 +660,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -670,7 +671,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -689,7 +690,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -700,7 +701,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -720,7 +721,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -731,7 +732,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -750,7 +751,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -761,7 +762,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -780,7 +781,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -791,7 +792,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -810,7 +811,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -821,7 +822,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -831,7 +832,7 @@ namespace DupliDelete
                 }
                 else if (Unit == 24)
                 {
-                    // This is the last row. Using up or skipping column 99 here sets Unit to 25,
+                    // This is the last row. Using up or skipping column 100 here sets Unit to 25,
                     // which ends the walk.
                     if (Tracker.TerabyteArray[4, Percentage].Count > 0)
                     {
@@ -842,7 +843,7 @@ namespace DupliDelete
                             Index = 0;
                             Percentage++;
                         }
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;
@@ -853,7 +854,7 @@ namespace DupliDelete
                     else
                     {
                         Percentage++;
-                        if (Percentage == 100)
+                        if (Percentage == 101)
                         {
                             Percentage = 0;
                             Unit++;

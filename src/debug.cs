@@ -14,4 +14,24 @@ namespace DupliDelete
         }
 
     }
+
+    /// <summary>
+    /// Extra data for the crash report.
+    /// </summary>
+    class ExtendedDebugData
+    {
+        /// <summary>
+        /// The action log, oldest entry first, one entry a line: code, action, data.
+        /// </summary>
+        public static string ReturnLog()
+        {
+            string log = "Action log:";
+            for (int i = 0; i < GlobalBuffers.ActionLog.Count; i++)
+            {
+                ActionLog entry = GlobalBuffers.ActionLog[i];
+                log += "\n" + entry.ActionCode + ", " + entry.ActionString + ", " + entry.AdditionalData;
+            }
+            return log;
+        }
+    }
 }

@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using DupliDelete;
+using Xunit;
+
+namespace Duplicates.Tests
+{
+    public class DuplicateFinderTests
+    {
+        private static DuplicateGroup GroupOf(string file)
+        {
+            return GlobalBuffers.Duplicates.Cast<DuplicateGroup>()
+                .FirstOrDefault(group => group.Cast<DuplicateFile>().Any(f => Path.GetFileName(f.Filename) == file));
+        }
+
+        private static DuplicateFinder Find(TestTree tree, DuplicateFinder.Mode mode)
+        {
+            DuplicateFinder finder = new DuplicateFinder(new[] { tree.Root });
+            finder.ScanMode = mode;
+            return finder;
+        }
+
+        [Fact]
+        public void ContentScanGroupsIdenticalFilesOfEverySizeAndMarksHardLinks()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                tree.Write("b/mega-copy.bin", tree.File("a/mega.bin", 1024 * 1024));
+                tree.Write("c/bytes64.dat", tree.File("a/bytes64.dat", 64));
+                tree.Write("b/other3000.dat", tree.File("a/k3000.dat", 3000));
+                tree.File("b/different64.dat", 64);
+                tree.File("a/linked.dat", 500);
+                tree.Run("ln", "a/linked.dat c/hardlink.dat");
+
+                Find(tree, DuplicateFinder.Mode.CompareByActualData).Find();
+
+                Assert.Equal(4, GlobalBuffers.Duplicates.Count);
+                Assert.Equal(2, GroupOf("mega.bin").Count);
+                Assert.Contains(GroupOf("mega.bin").Cast<DuplicateFile>(), f => f.Filename.EndsWith("mega-copy.bin"));
+                Assert.Equal(2, GroupOf("bytes64.dat").Count);
+                Assert.Equal(2, GroupOf("k3000.dat").Count);
+                Assert.Null(GroupOf("different64.dat"));
+                Assert.True(GroupOf("hardlink.dat").Cast<DuplicateFile>().All(f => f.Link));
+                Assert.False(GroupOf("mega.bin")[0].Link);
+                Assert.Equal(8, GlobalBuffers.Duplicates.TotalQuantity);
+                Assert.Equal(DuplicateGroup.GroupState.TrueDuplicate, GroupOf("k3000.dat").State);
+            }
+        }
+
+        [Fact]
+        public void FilenameScanGroupsNamesAcrossFoldersAndCaseAndEachCompareNarrowsTheGroups()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                tree.File("a/Report.txt", 10);
+                tree.File("b/REPORT.txt", 20);
+                tree.File("a/notes.txt", 5);
+                tree.File("b/notes.md", 5);
+                tree.File("b/unique.txt", 5);
+                DateTime time = new DateTime(2020, 1, 2, 3, 4, 5);
+                foreach (string file in new[] { "a/Report.txt", "b/REPORT.txt", "a/notes.txt" })
+                    File.SetLastWriteTime(tree.PathOf(file), time);
+                File.SetLastWriteTime(tree.PathOf("b/notes.md"), time.AddHours(1));
+
+                Find(tree, DuplicateFinder.Mode.CompareByFilename).Find();
+                Assert.Equal(2, GlobalBuffers.Duplicates.Count);
+                Assert.Equal(2, GroupOf("Report.txt").Count);
+                Assert.Equal(DuplicateGroup.GroupState.FalseDuplicate, GroupOf("Report.txt").State);
+                Assert.Equal(DuplicateGroup.GroupState.Undeterminable, GroupOf("notes.md").State);
+                Assert.Null(GroupOf("unique.txt"));
+
+                DuplicateFinder finder = Find(tree, DuplicateFinder.Mode.CompareByFilename);
+                finder.CompareByExtension = true;
+                finder.Find();
+                Assert.Equal("Report.txt".ToLower(), GroupOf("Report.txt").GroupName.ToLower());
+                Assert.Null(GroupOf("notes.md"));
+
+                finder = Find(tree, DuplicateFinder.Mode.CompareByFilename);
+                finder.CompareBySize = true;
+                finder.Find();
+                Assert.Null(GroupOf("Report.txt"));
+                Assert.NotNull(GroupOf("notes.md"));
+
+                finder = Find(tree, DuplicateFinder.Mode.CompareByFilename);
+                finder.CompareByModified = true;
+                finder.Find();
+                Assert.NotNull(GroupOf("Report.txt"));
+                Assert.Null(GroupOf("notes.md"));
+            }
+        }
+    }
+}
