@@ -9,7 +9,7 @@ namespace DupliDelete
     /// </summary>
     public class ErrorClass
     {
-        public List<ErrorInfo> Errors = new List<ErrorInfo>();
+        private List<ErrorInfo> Errors = new List<ErrorInfo>();
 
         public void AddError(string file, string reason)
         {

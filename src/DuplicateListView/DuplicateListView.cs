@@ -10,7 +10,7 @@ namespace DupliDelete.DuplicateListView
 	/// Shows GlobalBuffers.Duplicates by painting its own rows: a row for each group, then a row
 	/// for each of its files, walked with a DrawIndex from group 0's row.
 	/// </summary>
-	public class DuplicateListView : UserControl
+	public class DuplicateListView : Control
 	{
 		private const int HeaderHeight = 20;
 		private const int RowHeight = 18;
@@ -30,11 +30,11 @@ namespace DupliDelete.DuplicateListView
 			InitializeComponent();
 
 			Columns.Add(new Column("", 24));
-			Columns.Add(new Column("Name", 200));
-			Columns.Add(new Column("Folder", 260));
-			Columns.Add(new Column("Size", 80));
-			Columns.Add(new Column("Date Modified", 140));
-			Columns.Add(new Column("Status", 260));
+			Columns.Add(new Column("Name", 170));
+			Columns.Add(new Column("Folder", 200));
+			Columns.Add(new Column("Size", 75));
+			Columns.Add(new Column("Date Modified", 130));
+			Columns.Add(new Column("Status", 300));
 		}
 
 		private void InitializeComponent()
@@ -178,6 +178,12 @@ namespace DupliDelete.DuplicateListView
 			if (state == DuplicateGroup.GroupState.TrueDuplicate) return "Same content";
 			if (state == DuplicateGroup.GroupState.FalseDuplicate) return "Same name, but the sizes differ";
 			return "Same name and size, content not compared";
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			Focus();
 		}
 
 		/// <summary>
