@@ -26,10 +26,13 @@ namespace DupliDelete
 		/// </summary>
 		public static string[] ReadPluralSettings(string path, string setting)
 		{
-			string count = ReadSettings(path, setting + "_count");
-			if (count == null) return null;
+			if (!File.Exists(path)) return null;
 			using (TextFileStream tfs = new TextFileStream(path, FileMode.Open, FileAccess.Read))
 			{
+				string count = tfs.ReadSettings(tfs, setting + "_count");
+				if (count == null) return null;
+				// The list reader scans on from the current position.
+				tfs.Position = 0;
 				ArrayList items = tfs.ReadSettings(tfs, setting, System.Convert.ToInt32(count));
 				return items == null ? null : (string[])items.ToArray(typeof(string));
 			}
