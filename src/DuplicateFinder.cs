@@ -242,7 +242,7 @@ namespace DupliDelete
                                 info.file_list[i].ChecksumReadStatus = ReadFileChecksum(info.file_list[i],FileReadPercentage);
                             }
 
-                            for (i = 0; i < (info.file_list.Count - 1); i++)
+                            for (i = 0; i < info.file_list.Count; i++)
                             {
                                 if (Canceled)
                                     break;
@@ -292,29 +292,18 @@ namespace DupliDelete
                                                     dup_group.Add(dup_file);
                                                 }
 
+                                                // A link to i, the group's first file, marks both.
                                                 dup_file = new DuplicateFile(info.file_list[j].Name, info.file_list[j].Size, info.file_list[j].DateModified);
                                                 if (link)
-                                                    dup_file.Link = true;
+                                                    dup_file.Link = dup_group[0].Link = true;
                                                 dup_group.Add(dup_file);
 
                                                 // The matched file leaves the list, and j steps back
                                                 // so the next entry is not skipped.
                                                 info.file_list.RemoveAt(j);
                                                 j--;
+                                                link = false;
                                             }
-                                        }
-                                        else
-                                        {
-                                            // Only AccessDenied and FileNotFound reach Errors;
-                                            // UnknownError is not recorded.
-                                            if (Errors != null)
-                                            {
-                                                if (info.file_list[j].ChecksumReadStatus == ChecksumReadStatus.AccessDenied)
-                                                    Errors.AddError(info.file_list[j].Name, "Access was denied.");
-                                                else if (info.file_list[j].ChecksumReadStatus == ChecksumReadStatus.FileNotFound)
-                                                    Errors.AddError(info.file_list[j].Name, "The file was not found.");
-                                            }
-
                                         }
                                     }
 
@@ -337,6 +326,9 @@ namespace DupliDelete
                                 }
                                 else
                                 {
+                                    // Each file is looked at once as i, so an unreadable one is
+                                    // recorded once. Only AccessDenied and FileNotFound reach
+                                    // Errors; UnknownError is not recorded.
                                     if (Errors != null)
                                     {
                                         if (info.file_list[i].ChecksumReadStatus == ChecksumReadStatus.AccessDenied)
@@ -346,7 +338,6 @@ namespace DupliDelete
                                     }
 
                                 }
-                                link = false;
                             }
                         }
 

@@ -30,8 +30,12 @@ namespace Duplicates.Tests
                 tree.Write("c/bytes64.dat", tree.File("a/bytes64.dat", 64));
                 tree.Write("b/other3000.dat", tree.File("a/k3000.dat", 3000));
                 tree.File("b/different64.dat", 64);
-                tree.File("a/linked.dat", 500);
-                tree.Run("ln", "a/linked.dat c/hardlink.dat");
+                // Folders are read level by level: linked.dat leads its group, one copy comes
+                // before its hard link and one after.
+                byte[] linked = tree.File("linked.dat", 500);
+                tree.Write("b/copy.dat", linked);
+                tree.Write("c/d/e/copy.dat", linked);
+                tree.Run("ln", "linked.dat c/d/hardlink.dat");
 
                 Find(tree, DuplicateFinder.Mode.CompareByActualData).Find();
 
@@ -41,9 +45,11 @@ namespace Duplicates.Tests
                 Assert.Equal(2, GroupOf("bytes64.dat").Count);
                 Assert.Equal(2, GroupOf("k3000.dat").Count);
                 Assert.Null(GroupOf("different64.dat"));
-                Assert.True(GroupOf("hardlink.dat").Cast<DuplicateFile>().All(f => f.Link));
+                Assert.Equal(4, GroupOf("hardlink.dat").Count);
+                Assert.Equal(new[] { "hardlink.dat", "linked.dat" },
+                    GroupOf("hardlink.dat").Cast<DuplicateFile>().Where(f => f.Link).Select(f => Path.GetFileName(f.Filename)).OrderBy(name => name));
                 Assert.False(GroupOf("mega.bin")[0].Link);
-                Assert.Equal(8, GlobalBuffers.Duplicates.TotalQuantity);
+                Assert.Equal(10, GlobalBuffers.Duplicates.TotalQuantity);
                 Assert.Equal(DuplicateGroup.GroupState.TrueDuplicate, GroupOf("k3000.dat").State);
             }
         }

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DupliDelete;
 using Xunit;
@@ -56,7 +57,8 @@ namespace Duplicates.Tests
 
                 // The broken links are of one length, so their content is read, and can't be.
                 Form errors = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Files that could not be read");
-                Assert.Contains("broken1: The file was not found.", errors.Controls[0].Text);
+                foreach (string link in new[] { "broken1", "broken2" })
+                    Assert.Single(Regex.Matches(errors.Controls[0].Text, link + ": The file was not found.").Cast<Match>());
                 errors.Close();
 
                 // Rows: group 0, its two files, group 1, its two files.
