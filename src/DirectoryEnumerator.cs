@@ -44,7 +44,7 @@ namespace DupliDelete
 		public static extern void SetLastError(int code);
 
 		[DllImport("kernel32.dll", CharSet = CharSet.Unicode)]
-		private static extern long GetFileAttributes(string lpFileName);
+		private static extern uint GetFileAttributes(string lpFileName);
 
 		const int INVALID_FILE_HANDLE = 0;
 		const int ERROR_NO_MORE_FILES = 18;
@@ -97,13 +97,16 @@ namespace DupliDelete
 				{
 					firstFile = false;
 					handle = FindFirstFile(searchString, out findData);
+					// A folder that is missing or can't be read gives the invalid handle (-1).
+					moreFiles = handle != new IntPtr(-1);
 				}
 				else moreFiles = FindNextFile(handle, out findData);  // success return is true  
 				// The high half is shifted up and the low half is added as uint to avoid sign
 				// extension. Example: high 1, low 5 gives 4294967301.
 				Int64 time = findData.ftLastWriteTime.dwHighDateTime;
 				time = time << 32;
-				if (findData.cFileName != "." && findData.cFileName != ".." && findData.cFileName.Length > 0 && findData.cFileName.Length > 0)
+				// A failed find leaves findData undefined, so it is only read after a success.
+				if (moreFiles && findData.cFileName != "." && findData.cFileName != ".." && findData.cFileName.Length > 0 && findData.cFileName.Length > 0)
 				{
 					string newName = start + @"\" + findData.cFileName;
 					// Only files get a size, e.g. high 2, low 16 gives 8589934624. Directories and

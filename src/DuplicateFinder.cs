@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.InteropServices;
@@ -255,9 +256,9 @@ namespace DupliDelete
                                             break;
                                         if (info.file_list[j].ChecksumReadStatus == ChecksumReadStatus.Success)
                                         {
-                                            // Pairs are matched on ChecksumSum.Sum, and only when
-                                            // both files were read with Success.
-                                            if (info.file_list[i].ChecksumSum.Sum == info.file_list[j].ChecksumSum.Sum)
+                                            // Pairs are matched on every byte of the checksum, and
+                                            // only when both files were read with Success.
+                                            if (info.file_list[i].Checksum.SequenceEqual(info.file_list[j].Checksum))
                                             {
                                                 // Two entries are treated as hard links to one file
                                                 // when they have the same size, neither has a link
@@ -645,9 +646,9 @@ namespace DupliDelete
         }
 
         /// <summary>
-        /// Hashes the file in 2 MiB chunks (2097152 = 2*1024*1024). It adds the first 16 bytes of
-        /// each chunk's SHA-1 into set.checksum, byte by byte. A file that already has a Checksum
-        /// is not read again and returns UnknownError.
+        /// Hashes the file in 2 MiB chunks (2097152 = 2*1024*1024), in order, into one SHA-1, and
+        /// keeps its first 16 bytes in set.checksum. A file that already has a Checksum is not
+        /// read again and returns UnknownError.
         /// </summary>
         private ChecksumReadStatus ReadFileChecksum(ObjectInfo fileInfo, int percent)
         {
@@ -682,6 +683,8 @@ namespace DupliDelete
                     // For an empty file percent_read is 0, so no chunk is read and the division
                     // yields infinity without being used.
                     double chksum_dbl = 100 / (double)percent_read;
+                    // Starts the hash afresh, also after a file whose read failed part way.
+                    sha_handle.Initialize();
 
                     for (int i = 0; i < (int)percent_read; i++)
                     {
@@ -691,10 +694,7 @@ namespace DupliDelete
                         // Any read failure closes the stream and is reported as AccessDenied.
                         try { in_file.Read(checksum_data, 0, 2097152); }
                         catch { in_file.Close(); FileChecksumScanInProgress = false; return ChecksumReadStatus.AccessDenied; }
-                        tmp_checksum = sha_handle.ComputeHash(checksum_data, 0, 2097152);
-                        int q = 0;
-                        for (; q < 16; q++)
-                            set.checksum[q] += tmp_checksum[q];
+                        sha_handle.TransformBlock(checksum_data, 0, 2097152, null, 0);
 
                         FileChecksumProgress += chksum_dbl;
                     }
@@ -704,13 +704,12 @@ namespace DupliDelete
                         remainder = remainder * (double)2097152;
                         try { in_file.Read(checksum_data, 0, (int)remainder); }
                         catch { in_file.Close(); FileChecksumScanInProgress = false; return ChecksumReadStatus.AccessDenied; }
-                        tmp_checksum = sha_handle.ComputeHash(checksum_data, 0, (int)remainder);
-                        for (int i = 0; i < 16; i++)
-                        {
-                            set.checksum[i] += tmp_checksum[i];
-                        }
+                        sha_handle.TransformBlock(checksum_data, 0, (int)remainder, null, 0);
                     }
                     in_file.Close();
+                    sha_handle.TransformFinalBlock(checksum_data, 0, 0);
+                    tmp_checksum = sha_handle.Hash;
+                    Array.Copy(tmp_checksum, set.checksum, 16);
                     fileInfo.Checksum = set.checksum;
                     fileInfo.ChecksumSum = new ChecksumSum(ChecksumSum.returnSum(set.checksum));
                 }
@@ -800,7 +799,7 @@ namespace DupliDelete
         {
             string t;
 
-            string token = dateTime.Hour > 12 ? " PM" : " AM";
+            string token = dateTime.Hour >= 12 ? " PM" : " AM";
             // Hour 0 is shown as 12.
             t = (dateTime.Hour == 0 ? 12 : (dateTime.Hour > 12 ? dateTime.Hour - 12 : dateTime.Hour)) + ":" + (dateTime.Minute < 10 ? "0" + dateTime.Minute.ToString() : dateTime.Minute.ToString()) + token;
 
@@ -808,7 +807,7 @@ namespace DupliDelete
         }
         private string FormatDate(DateTime dateTime)
         {
-            string d = (dateTime.ToLocalTime().Month).ToString() + "/" + (dateTime.Day).ToString() + "/" + (dateTime.Year).ToString();
+            string d = (dateTime.ToLocalTime().Month).ToString() + "/" + (dateTime.ToLocalTime().Day).ToString() + "/" + (dateTime.ToLocalTime().Year).ToString();
             return d;
         }
         /// <summary>

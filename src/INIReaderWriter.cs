@@ -47,8 +47,10 @@ namespace DupliDelete
 			if (!File.Exists(path)) return lines;
 			using (TextFileStream tfs = new TextFileStream(path, FileMode.Open, FileAccess.Read))
 			{
-				while (tfs.Position < tfs.Length)
-					lines.Add(tfs.ReadLine().out_string);
+				StringByte line;
+				// A line that TextFileStream can't read (no CR within 1000 bytes) ends the list.
+				while (tfs.Position < tfs.Length && (line = tfs.ReadLine()) != null)
+					lines.Add(line.out_string);
 			}
 			return lines;
 		}

@@ -5,8 +5,8 @@ using System.Drawing;
 namespace DupliDelete
 {
 	/// <summary>
-	/// Tree view that raises NodeAddClicked when the mouse is released inside a strip near the
-	/// right edge.
+	/// Tree view that raises NodeAddClicked when the mouse is pressed and released inside a strip
+	/// near the right edge.
 	/// </summary>
 	public class IndeterminableTreeview : TreeView
 	{
@@ -61,11 +61,11 @@ namespace DupliDelete
 		{
 			base.OnMouseUp(e);
 			// Cleared on every release, even outside the strip, so a press cannot stay latched.
+			bool pressed = MouseDownOnAdd;
 			MouseDownOnAdd = false;
 			DrawAddButton(e);
-			// Only where the button is released is tested, so pressing elsewhere and releasing in
-			// the strip still fires.
-			if (e.X >= this.Width - 60 && e.X <= this.Width - 20) //Clicked add button
+			// Fires only when both the press and the release are in the strip.
+			if (pressed && e.X >= this.Width - 60 && e.X <= this.Width - 20) //Clicked add button
 			{
 				// May be null when the release is below the last node; handlers get that null.
 				TreeNode clicked = GetNodeAt(e.Location);

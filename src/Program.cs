@@ -54,12 +54,12 @@ namespace DupliDelete
 
                 GlobalBuffers.Extended += "\n" + ExtendedDebugData.ReturnLog();
 
+                // Set before the window opens, so an exception raised while it is shown gets none.
+                GlobalBuffers.Crashed = true;
                 CrashWindow cw = new CrashWindow();
                 cw.Owner = Form.ActiveForm;
+                cw.Shown += delegate { FlashWindow(cw.Handle, true); };
                 cw.ShowDialog();
-
-                FlashWindow(cw.Handle, true);
-                GlobalBuffers.Crashed = true;
             }
         }
     }

@@ -149,9 +149,9 @@ namespace DupliDelete
 				greaterThanBox.Text = greaterThanBox.Text.Substring(0, greaterThanBox.Text.IndexOf("."));
 			}
 
-			// An empty box becomes "0" so Convert never receives an empty string. Text that is
-			// still not a number makes Convert throw.
-			if(greaterThanBox.Text=="")
+			// An empty box, or text that is not a number, becomes "0" so Convert never throws.
+			double number;
+			if(!double.TryParse(greaterThanBox.Text, out number))
 			{
 				greaterThanBox.Text = "0";
 			}
@@ -161,7 +161,7 @@ namespace DupliDelete
 				butNoMoreThanBox.Text = butNoMoreThanBox.Text.Substring(0, butNoMoreThanBox.Text.IndexOf("."));
 			}
 
-			if(butNoMoreThanBox.Text=="")
+			if(!double.TryParse(butNoMoreThanBox.Text, out number))
 			{
 				butNoMoreThanBox.Text = "0";
 			}
@@ -171,7 +171,7 @@ namespace DupliDelete
 				// Min file size stuff
 				if((string)greaterThanCombo.Items[greaterThanCombo.SelectedIndex] == "bytes")
 				{
-					minFilesize = System.Convert.ToInt64(greaterThanBox.Text);
+					minFilesize = (long)System.Convert.ToDouble(greaterThanBox.Text);
 					GlobalBuffers.MinimumFileSizeMetric = 1;
 				}
 				if((string)greaterThanCombo.Items[greaterThanCombo.SelectedIndex] == "KB")
@@ -206,7 +206,7 @@ namespace DupliDelete
 				{
 					if((string)butNoMoreThanCombo.Items[butNoMoreThanCombo.SelectedIndex] == "bytes")
 					{
-						maxFilesize = System.Convert.ToInt64(butNoMoreThanBox.Text);
+						maxFilesize = (long)System.Convert.ToDouble(butNoMoreThanBox.Text);
 						GlobalBuffers.MaximumFileSizeMetric = 1;
 					}
 					else if((string)butNoMoreThanCombo.Items[butNoMoreThanCombo.SelectedIndex] == "KB")

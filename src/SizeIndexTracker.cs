@@ -101,7 +101,7 @@ namespace DupliDelete
 				iteration++;
 			}
 
-			// Four or more divisions match no branch, so the unit stays Bytes64.
+			// Four or more divisions (over 1024 GB) give the Terabytes unit.
 			if (iteration == 0) //Smaller than 1024 bytes
 			{
 				if (increment <= 64) { unit = SizeUnit.Bytes64; }
@@ -134,6 +134,7 @@ namespace DupliDelete
 				else if (increment <= 512) { unit = SizeUnit.Gigabytes512; }
 				else if (increment <= 1024) { unit = SizeUnit.Gigabytes1024; }
 			}
+			else { unit = SizeUnit.Terabytes; }
 
 			// The scaled value is truncated to a whole number here, so 2.86 becomes 2.
 			ConvertedSize convert = new ConvertedSize((int)increment, unit);

@@ -52,7 +52,8 @@ public class TextFileStream : FileStream
             {
                 if(b1[i] == 13)
                 {
-                    sb1.out_byte[i+1] = 0;
+                    if(i+1 < 1000)
+                        sb1.out_byte[i+1] = 0;
                     s1 = System.Text.Encoding.ASCII.GetString(b1);
                     s1 = s1.Substring(0,i);
                     sb1.out_string = s1;
@@ -72,6 +73,9 @@ public class TextFileStream : FileStream
         while(tfs1.Position < tfs1.Length)
         {
             sb1 = tfs1.ReadLine();
+            // A line that can't be read (no CR within 1000 bytes) ends the search.
+            if(sb1 == null)
+                break;
             // The key must start the line, and the '=' in the prefix keeps "Size" from matching
             // "SizeX".
             if(sb1.out_string.IndexOf(s1)==0)
@@ -94,6 +98,8 @@ public class TextFileStream : FileStream
         while(tfs1.Position < tfs1.Length)
         {
             sb1 = tfs1.ReadLine();
+            if(sb1 == null)
+                break;
             if(sb1.out_string.IndexOf(s1)==0)
             {
                 int length = sb1.out_string.Length - s1.Length - 1;
@@ -116,6 +122,8 @@ public class TextFileStream : FileStream
         while(tfs1.Position < tfs1.Length)
         {
             sb1 = tfs1.ReadLine();
+            if(sb1 == null)
+                break;
             if(sb1.out_string.IndexOf(s1)==0)
             {
                 int length = sb1.out_string.Length - s1.Length - 1;
@@ -140,6 +148,8 @@ public class TextFileStream : FileStream
         while(tfs1.Position < tfs1.Length)
         {
             sb1 = tfs1.ReadLine();
+            if(sb1 == null)
+                break;
             if(sb1.out_string.IndexOf(s1)==0)
             {
                 // Nothing is dropped from the end, so any closing quote is kept.
@@ -162,11 +172,15 @@ public class TextFileStream : FileStream
         while(tfs1.Position < tfs1.Length)
         {
             sb1 = tfs1.ReadLine();
+            if(sb1 == null)
+                break;
             if(sb1.out_string.IndexOf(s1)==0)
             {
                 for(int i = 0; i < member_count; i++)
                 {
                     sb1 = tfs1.ReadLine();
+                    if(sb1 == null)
+                        break;
                     // Takes the text between the first character and the last quote. For "abc" the
                     // result is abc.
                     al1.Add(sb1.out_string.Substring(1,sb1.out_string.LastIndexOf(Convert.ToChar(0x22))-1));

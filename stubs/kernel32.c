@@ -153,7 +153,7 @@ int FindClose(FIND_HANDLE *h)
     return 1;
 }
 
-int64_t GetFileAttributes(const uint16_t *name)
+uint32_t GetFileAttributes(const uint16_t *name)
 {
     char *path = to_path(name);
     struct stat st;

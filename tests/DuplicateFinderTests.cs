@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using DupliDelete;
 using Xunit;
 
@@ -36,6 +37,12 @@ namespace Duplicates.Tests
                 tree.Write("b/copy.dat", linked);
                 tree.Write("c/d/e/copy.dat", linked);
                 tree.Run("ln", "linked.dat c/d/hardlink.dat");
+                // Different content: checksums whose bytes add up to one sum, and 2 MiB chunks
+                // in swapped order.
+                tree.Write("a/sum1.dat", Encoding.ASCII.GetBytes("content 0009022"));
+                tree.Write("b/sum2.dat", Encoding.ASCII.GetBytes("content 0011869"));
+                byte[] chunks = tree.File("a/chunks.bin", 4 * 1024 * 1024);
+                tree.Write("b/swapped.bin", chunks.Skip(2097152).Concat(chunks.Take(2097152)).ToArray());
 
                 Find(tree, DuplicateFinder.Mode.CompareByActualData).Find();
 
@@ -45,6 +52,8 @@ namespace Duplicates.Tests
                 Assert.Equal(2, GroupOf("bytes64.dat").Count);
                 Assert.Equal(2, GroupOf("k3000.dat").Count);
                 Assert.Null(GroupOf("different64.dat"));
+                Assert.Null(GroupOf("sum1.dat"));
+                Assert.Null(GroupOf("chunks.bin"));
                 Assert.Equal(4, GroupOf("hardlink.dat").Count);
                 Assert.Equal(new[] { "hardlink.dat", "linked.dat" },
                     GroupOf("hardlink.dat").Cast<DuplicateFile>().Where(f => f.Link).Select(f => Path.GetFileName(f.Filename)).OrderBy(name => name));

@@ -38,9 +38,11 @@ namespace Duplicates.Tests
                 node.Tag = tree.PathOf("a");
                 Application.DoEvents();
                 MouseEventArgs on_add = new MouseEventArgs(MouseButtons.Left, 1, folders.Width - 40, node.Bounds.Y + 2, 0);
-                Raise(folders, "OnMouseUp", on_add);
-                Raise(folders, "OnMouseUp", on_add);
-                Raise(folders, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, folders.Width - 40, folders.Height - 5, 0));
+                foreach (MouseEventArgs e in new[] { on_add, on_add, new MouseEventArgs(MouseButtons.Left, 1, folders.Width - 40, folders.Height - 5, 0) })
+                {
+                    Raise(folders, "OnMouseDown", e);
+                    Raise(folders, "OnMouseUp", e);
+                }
                 ListBox scan_list = TestTree.Find<ListBox>(form, "scanFoldersListBox");
                 Assert.Equal(new object[] { tree.PathOf("a") }, scan_list.Items.Cast<object>().ToArray());
                 scan_list.Items.Add(tree.PathOf("b"));

@@ -81,6 +81,19 @@ namespace Duplicates.Tests
                 form.LoadSettings();
                 Assert.Equal(new[] { ".txt" }, GlobalBuffers.FileTypeInclusions);
                 Assert.Contains("check_file_size=\"1\"\r\n", File.ReadAllText(Path.Combine(Application.StartupPath, "options.ini")));
+
+                // A last line with no line end reads as missing, and is no error.
+                File.WriteAllText(Path.Combine(Application.StartupPath, "options.ini"), "search_mode=\"cbf\"\r\nminimum_size=\"5\"");
+                form.LoadSettings();
+                Assert.True(GlobalBuffers.CompareByFilename);
+                Assert.Equal(-1, GlobalBuffers.MinimumFileSize);
+
+                // Size text that is not a number counts as 0.
+                options = OpenScanOptions(form);
+                options.onlyIncludeFileGreaterThanRadiobutton.Checked = true;
+                options.greaterThanBox.Text = "abc";
+                TestTree.Find<Button>(options, "okButton").PerformClick();
+                Assert.Equal(0, GlobalBuffers.MinimumFileSize);
             }
         }
     }

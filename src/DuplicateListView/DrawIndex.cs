@@ -40,7 +40,7 @@ namespace DupliDelete.DuplicateListView
             // group's header.
             if (Data != null && Data.Count > Group)
             {
-                if (Data[Group].Count > Duplicate + 1)
+                if (Group >= 0 && Data[Group].Count > Duplicate + 1)
                 {
                     Duplicate++;
                     return IndexReturnStatus.Exists;
@@ -170,11 +170,11 @@ namespace DupliDelete.DuplicateListView
         {
             if (index.Data == null) return IndexReturnStatus.OutOfBounds;
             if (index.Data.Count == 0) return IndexReturnStatus.OutOfBounds;
-            if (Group >= Data.Count) return IndexReturnStatus.OutOfBounds;
+            if (index.Group >= index.Data.Count) return IndexReturnStatus.OutOfBounds;
             if (index.Group == -1 && index.Duplicate == -1) return IndexReturnStatus.OutOfBounds;
             if (index.Data[index.Group].Count <= index.Duplicate) return IndexReturnStatus.OutOfBounds;
 
-            if (index.Data != null && index.Data.Count > Group)
+            if (index.Data != null && index.Data.Count > index.Group)
             {
                 if (index.Duplicate >= -1)
                 {
