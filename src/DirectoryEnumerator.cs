@@ -46,7 +46,7 @@ namespace DupliDelete
 		[DllImport("kernel32.dll", CharSet = CharSet.Unicode)]
 		private static extern uint GetFileAttributes(string lpFileName);
 
-		const int INVALID_FILE_HANDLE = 0;
+		const int ERROR_SUCCESS = 0;
 		const int ERROR_NO_MORE_FILES = 18;
 		const int FILE_ATTRIBUTE_DIRECTORY = 16;
 
@@ -90,7 +90,7 @@ namespace DupliDelete
 
 			// Cleared first so a leftover ERROR_NO_MORE_FILES cannot end the loop before the first
 			// find.
-			SetLastError(INVALID_FILE_HANDLE);
+			SetLastError(ERROR_SUCCESS);
 			while (GetLastError() != ERROR_NO_MORE_FILES && moreFiles)
 			{
 				if (firstFile)

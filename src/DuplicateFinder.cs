@@ -70,9 +70,9 @@ namespace DupliDelete
         /// </summary>
         private byte[] checksum_data = new byte[2097152];
 
-        #region API REFLECTION CODE
+        #region Windows API
         [DllImport("Kernel32.dll")]
-        private static extern bool GetFileInformationByHandle(IntPtr hFile, out BY_HANDLE_FILE_INFORMATION by1);
+        private static extern bool GetFileInformationByHandle(IntPtr hFile, out BY_HANDLE_FILE_INFORMATION lpFileInformation);
 
         /// <summary>
         /// Field order and sizes must match the Win32 structure for the P/Invoke marshalling to

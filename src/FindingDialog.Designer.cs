@@ -204,7 +204,7 @@ namespace DupliDelete
             this.cancelButton.TabIndex = 14;
             this.cancelButton.Text = "&Cancel";
             this.cancelButton.UseVisualStyleBackColor = true;
-            this.cancelButton.Click += new System.EventHandler(this.button1_Click_1);
+            this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
             // 
             // statusTimer
             // 

@@ -39,7 +39,7 @@ namespace DupliDelete
 			GlobalBuffers.mainList.Focus();
 		}
 
-		private void button1_Click_1(object sender, EventArgs e)
+		private void cancelButton_Click(object sender, EventArgs e)
 		{
 			PressCancelButton();
 		}

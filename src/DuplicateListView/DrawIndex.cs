@@ -3,7 +3,7 @@ using System.IO;
 
 namespace DupliDelete.DuplicateListView
 {
-    //indexes into the Data data structure, Duplication is -1 when it points at the group level
+    //indexes into the Data data structure, Duplicate is -1 when it points at the group level
     public class DrawIndex
     {
         /// <summary>
@@ -192,16 +192,16 @@ namespace DupliDelete.DuplicateListView
         /// <summary>
         /// Tries the step on a copy, so this index is left unchanged.
         /// </summary>
-        public IndexReturnStatus InBoundsIncremented(int index)
+        public IndexReturnStatus InBoundsIncremented(int step)
         {
             DrawIndex temp = new DrawIndex(this.Group, this.Duplicate, this.Data);
-            return temp.Increment(index);
+            return temp.Increment(step);
         }
 
-        public IndexReturnStatus InBoundsDecremented(int index)
+        public IndexReturnStatus InBoundsDecremented(int step)
         {
             DrawIndex temp = new DrawIndex(this.Group, this.Duplicate, this.Data);
-            return temp.Decrement(index);
+            return temp.Decrement(step);
         }
     }
 }
