@@ -363,7 +363,7 @@ namespace DupliDelete
                 }
 
                 int indexnum = -1;
-                int guess;
+                int bucket;
 
                 increment = (double)100 / (double)flist.Count;
                 current_progress = 0;
@@ -378,11 +378,11 @@ namespace DupliDelete
                         // Names that match case-insensitively always share a bucket, because
                         // GetCorrectArrayIndex lower-cases them first. So only files within one
                         // bucket need comparing.
-                        guess = GetCorrectArrayIndex(Path.GetFileName(file_info.Name), 2);
+                        bucket = GetCorrectArrayIndex(Path.GetFileName(file_info.Name), 2);
 
-                        if (guess == -1)
+                        if (bucket == -1)
                             continue; //error!
-                        filenames[guess].Add(file_info);
+                        filenames[bucket].Add(file_info);
                         FoundFiles++;
                     }
                     current_progress += increment;
@@ -682,7 +682,7 @@ namespace DupliDelete
                     FileChecksumProgress = 0;
                     // For an empty file percent_read is 0, so no chunk is read and the division
                     // yields infinity without being used.
-                    double chksum_dbl = 100 / (double)percent_read;
+                    double chunk_progress = 100 / (double)percent_read;
                     // Starts the hash afresh, also after a file whose read failed part way.
                     sha_handle.Initialize();
 
@@ -696,7 +696,7 @@ namespace DupliDelete
                         catch { in_file.Close(); FileChecksumScanInProgress = false; return ChecksumReadStatus.AccessDenied; }
                         sha_handle.TransformBlock(checksum_data, 0, 2097152, null, 0);
 
-                        FileChecksumProgress += chksum_dbl;
+                        FileChecksumProgress += chunk_progress;
                     }
                     if (percent_read > (int)percent_read)
                     {
@@ -826,35 +826,35 @@ namespace DupliDelete
         /// 151. The largest possible value is 31 + 31*75 = 2356, which stays below the 2776
         /// buckets.
         /// </summary>
-        private int GetCorrectArrayIndex(string in_filename, int max_filename)
+        private int GetCorrectArrayIndex(string in_filename, int max_chars)
         {
-            int ret = 0;
-            int add = 0;
-            int mp_arr = 74;
-            int sub = 96;
-            int mx = 1;
+            int position = 0;
+            int index = 0;
+            int weight_step = 74;
+            int offset = 96;
+            int weight = 1;
             in_filename = in_filename.ToLower();
-            if (max_filename > in_filename.Length)
-                max_filename = in_filename.Length;
-            for (ret = 0; ret < max_filename; ret++)
+            if (max_chars > in_filename.Length)
+                max_chars = in_filename.Length;
+            for (position = 0; position < max_chars; position++)
             {
-                if (in_filename[ret] > 96 && in_filename[ret] < 123)
+                if (in_filename[position] > 96 && in_filename[position] < 123)
                 {
-                    sub = 96;
-                    add += ((int)in_filename[ret] - sub) * mx;
+                    offset = 96;
+                    index += ((int)in_filename[position] - offset) * weight;
                 }
-                else if (in_filename[ret] > 47 && in_filename[ret] < 58)
+                else if (in_filename[position] > 47 && in_filename[position] < 58)
                 {
-                    sub = 26;
-                    add += ((int)in_filename[ret] - sub) * mx;
+                    offset = 26;
+                    index += ((int)in_filename[position] - offset) * weight;
                 }
                 else
                 {
-                    add += (int)37 * ret;
+                    index += (int)37 * position;
                 }
-                mx += mp_arr;
+                weight += weight_step;
             }
-            return add;
+            return index;
         }
 
         public class ScanCompleteArgs : EventArgs
