@@ -8,29 +8,29 @@ using System.Collections;
 /// </summary>
 public class TextFileStream : FileStream
 {
-	public TextFileStream(string in_file, FileMode fm1, FileAccess fa1) : base(in_file, fm1, fa1)
+	public TextFileStream(string in_file, FileMode mode, FileAccess access) : base(in_file, mode, access)
 	{
 	}
     public void WriteSetting(TextFileStream file, string setting, string value)
 	{
 		// Example: setting "Size", value "42" writes Size="42" followed by CR LF.
-		string s1 = setting + "=" + '\u0022' + value + '\u0022';
-		WriteLine(file,s1);
+		string line = setting + "=" + '\u0022' + value + '\u0022';
+		WriteLine(file,line);
 	}
     public void WriteLine(TextFileStream file, string in_string )
 	{
 		// ASCII encoding turns characters outside the ASCII range into '?'.
-		ASCIIEncoding a1 = new ASCIIEncoding();
-		byte[] b1;
-		string s1 = in_string + '\r' + '\n';
-		b1 = a1.GetBytes(s1);
-		file.Write(b1,0,b1.Length);
+		ASCIIEncoding encoding = new ASCIIEncoding();
+		byte[] bytes;
+		string line = in_string + '\r' + '\n';
+		bytes = encoding.GetBytes(line);
+		file.Write(bytes,0,bytes.Length);
 	}
     public void WriteText(TextFileStream file, string in_string)
 	{
-		ASCIIEncoding a1 = new ASCIIEncoding();
-		byte[] b1 = a1.GetBytes(in_string);
-		file.Write(b1,0,b1.Length);
+		ASCIIEncoding encoding = new ASCIIEncoding();
+		byte[] bytes = encoding.GetBytes(in_string);
+		file.Write(bytes,0,bytes.Length);
 	}
     /// <summary>
     /// Returns the text before the first CR within the next 1000 bytes and moves past the CR and
@@ -38,74 +38,70 @@ public class TextFileStream : FileStream
     /// </summary>
     public StringByte ReadLine()
     {
-        string s1;
-        byte[] b1 = new byte[1000];
-        StringByte sb1 = new StringByte();
+        string line;
+        byte[] buffer = new byte[1000];
+        StringByte result = new StringByte();
         long pos = this.Position;
-        this.Read(b1,0,1000);
-        sb1.out_byte = b1;
-        if(sb1.out_byte[0] == 0)
+        this.Read(buffer,0,1000);
+        result.out_byte = buffer;
+        if(result.out_byte[0] == 0)
             return null;
         else
         {
             for(int i = 0; i<1000; i++)
             {
-                if(b1[i] == 13)
+                if(buffer[i] == 13)
                 {
                     if(i+1 < 1000)
-                        sb1.out_byte[i+1] = 0;
-                    s1 = System.Text.Encoding.ASCII.GetString(b1);
-                    s1 = s1.Substring(0,i);
-                    sb1.out_string = s1;
+                        result.out_byte[i+1] = 0;
+                    line = System.Text.Encoding.ASCII.GetString(buffer);
+                    line = line.Substring(0,i);
+                    result.out_string = line;
                     this.Seek(pos + i + 2 , System.IO.SeekOrigin.Begin);
-                    return sb1;
+                    return result;
                 }
             }
             return null;
         }
     }
-    public string ReadSettings(TextFileStream tfs1, string setting)
+    public string ReadSettings(TextFileStream file, string setting)
     {
-        string s1 = setting + "=" + '\u0022';
-        string s2;
-        StringByte sb1 = new StringByte();
+        string prefix = setting + "=" + '\u0022';
+        StringByte line = new StringByte();
         this.Position = 0;
-        while(tfs1.Position < tfs1.Length)
+        while(file.Position < file.Length)
         {
-            sb1 = tfs1.ReadLine();
+            line = file.ReadLine();
             // A line that can't be read (no CR within 1000 bytes) ends the search.
-            if(sb1 == null)
+            if(line == null)
                 break;
             // The key must start the line, and the '=' in the prefix keeps "Size" from matching
             // "SizeX".
-            if(sb1.out_string.IndexOf(s1)==0)
+            if(line.out_string.IndexOf(prefix)==0)
             {
                 // The final minus one drops the closing quote. For Size="42", the length is 9 - 6
                 // - 1 = 2, giving 42.
-                int length = sb1.out_string.Length - s1.Length - 1;
-                s2 = sb1.out_string.Substring(s1.Length,length);
-                return s2;
+                int length = line.out_string.Length - prefix.Length - 1;
+                return line.out_string.Substring(prefix.Length,length);
             }
         }
         return null;
     }
-    public bool ReadSettingsAsBool(TextFileStream tfs1, string setting)
+    public bool ReadSettingsAsBool(TextFileStream file, string setting)
     {
-        string s1 = setting + "=" + '\u0022';
-        string s2;
-        StringByte sb1 = new StringByte();
+        string prefix = setting + "=" + '\u0022';
+        StringByte line = new StringByte();
         this.Position = 0;
-        while(tfs1.Position < tfs1.Length)
+        while(file.Position < file.Length)
         {
-            sb1 = tfs1.ReadLine();
-            if(sb1 == null)
+            line = file.ReadLine();
+            if(line == null)
                 break;
-            if(sb1.out_string.IndexOf(s1)==0)
+            if(line.out_string.IndexOf(prefix)==0)
             {
-                int length = sb1.out_string.Length - s1.Length - 1;
-                s2 = sb1.out_string.Substring(s1.Length,length);
+                int length = line.out_string.Length - prefix.Length - 1;
                 // Only a stored 1 gives true. Text that is not a number throws from Convert.
-                if(Convert.ToInt16(s2) == 1)
+                if(Convert.ToInt16(line.out_string.Substring(prefix.Length,length)) == 1)
                     return true;
                 else
                     return false;
@@ -113,49 +109,45 @@ public class TextFileStream : FileStream
         }
         return false;
     }
-    public int ReadSettingsAsInt(TextFileStream tfs1, string setting)
+    public int ReadSettingsAsInt(TextFileStream file, string setting)
     {
-        string s1 = setting + "=" + '\u0022';
-        string s2;
-        StringByte sb1 = new StringByte();
+        string prefix = setting + "=" + '\u0022';
+        StringByte line = new StringByte();
         this.Position = 0;
-        while(tfs1.Position < tfs1.Length)
+        while(file.Position < file.Length)
         {
-            sb1 = tfs1.ReadLine();
-            if(sb1 == null)
+            line = file.ReadLine();
+            if(line == null)
                 break;
-            if(sb1.out_string.IndexOf(s1)==0)
+            if(line.out_string.IndexOf(prefix)==0)
             {
-                int length = sb1.out_string.Length - s1.Length - 1;
-                s2 = sb1.out_string.Substring(s1.Length,length);
-                return Convert.ToInt32(s2);
+                int length = line.out_string.Length - prefix.Length - 1;
+                return Convert.ToInt32(line.out_string.Substring(prefix.Length,length));
             }
         }
         // A missing setting gives -1, the same as a stored -1.
         return -1;
     }
-    public string ReadSettingsQOO(TextFileStream tfs1, string setting, bool quote)
+    public string ReadSettingsQOO(TextFileStream file, string setting, bool quote)
     {
-        string s1;
-        string s2;
-        StringByte sb1 = new StringByte();
+        string prefix;
+        StringByte line = new StringByte();
         this.Position = 0;
         if(quote)
-            s1 = setting + "=" + '\u0022';
+            prefix = setting + "=" + '\u0022';
         else
-            s1 = setting + "=";
+            prefix = setting + "=";
 
-        while(tfs1.Position < tfs1.Length)
+        while(file.Position < file.Length)
         {
-            sb1 = tfs1.ReadLine();
-            if(sb1 == null)
+            line = file.ReadLine();
+            if(line == null)
                 break;
-            if(sb1.out_string.IndexOf(s1)==0)
+            if(line.out_string.IndexOf(prefix)==0)
             {
                 // Nothing is dropped from the end, so any closing quote is kept.
-                int length = sb1.out_string.Length - s1.Length;
-                s2 = sb1.out_string.Substring(s1.Length,length);
-                return s2;
+                int length = line.out_string.Length - prefix.Length;
+                return line.out_string.Substring(prefix.Length,length);
             }
         }
         return null;
@@ -164,28 +156,28 @@ public class TextFileStream : FileStream
     /// Expects a "setting:" line followed by member_count quoted lines. It scans from the current
     /// position, not from the start.
     /// </summary>
-    public ArrayList ReadSettings(TextFileStream tfs1, string setting, int member_count)
+    public ArrayList ReadSettings(TextFileStream file, string setting, int member_count)
     {
-        string s1 = setting + ":";
-        StringByte sb1 = new StringByte();
-        ArrayList al1 = new ArrayList();
-        while(tfs1.Position < tfs1.Length)
+        string prefix = setting + ":";
+        StringByte line = new StringByte();
+        ArrayList items = new ArrayList();
+        while(file.Position < file.Length)
         {
-            sb1 = tfs1.ReadLine();
-            if(sb1 == null)
+            line = file.ReadLine();
+            if(line == null)
                 break;
-            if(sb1.out_string.IndexOf(s1)==0)
+            if(line.out_string.IndexOf(prefix)==0)
             {
                 for(int i = 0; i < member_count; i++)
                 {
-                    sb1 = tfs1.ReadLine();
-                    if(sb1 == null)
+                    line = file.ReadLine();
+                    if(line == null)
                         break;
                     // Takes the text between the first character and the last quote. For "abc" the
                     // result is abc.
-                    al1.Add(sb1.out_string.Substring(1,sb1.out_string.LastIndexOf(Convert.ToChar(0x22))-1));
+                    items.Add(line.out_string.Substring(1,line.out_string.LastIndexOf(Convert.ToChar(0x22))-1));
                 }
-                return al1;
+                return items;
             }
         }
         return null;
