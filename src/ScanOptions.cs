@@ -28,7 +28,7 @@ namespace DupliDelete
 		public System.Windows.Forms.ListBox fileTypeListbox;
 		private System.Windows.Forms.GroupBox groupBox2;
 		public System.Windows.Forms.CheckBox compareByExtensionCheckbox;
-		public System.Windows.Forms.RadioButton compareByActualDataCheckbox;
+		public System.Windows.Forms.RadioButton compareByActualDataRadiobutton;
 		public System.Windows.Forms.CheckBox compareByDateModifiedCheckbox;
 		public System.Windows.Forms.CheckBox compareBySizeCheckbox;
 		public System.Windows.Forms.RadioButton compareByFilenameRadiobutton;
@@ -121,7 +121,7 @@ namespace DupliDelete
 			}
 			else
 			{
-				compareByActualDataCheckbox.Checked = true;
+				compareByActualDataRadiobutton.Checked = true;
 				compareByFilenameRadiobutton.Checked = false;
 			}
 
@@ -248,7 +248,7 @@ namespace DupliDelete
 			// Write Options
 			if(compareByFilenameRadiobutton.Checked)
 				INIWriter.WriteSettings(Application.StartupPath + @"\options.ini", "search_mode", "cbf");
-			if(compareByActualDataCheckbox.Checked)
+			if(compareByActualDataRadiobutton.Checked)
 				INIWriter.WriteSettings(Application.StartupPath + @"\options.ini", "search_mode", "cbad");
 
 			if(compareByExtensionCheckbox.Checked)
@@ -264,7 +264,7 @@ namespace DupliDelete
 			else
 				INIWriter.WriteSettings(Application.StartupPath + @"\options.ini", "check_date_time", "0");
 
-			if(compareByActualDataCheckbox.Checked)
+			if(compareByActualDataRadiobutton.Checked)
 				INIWriter.WriteSettings(Application.StartupPath + @"\options.ini", "search_mode", "cbad");
 
 			INIWriter.WriteSettings(Application.StartupPath + @"\options.ini", "minimum_size", GlobalBuffers.MinimumFileSize.ToString());
@@ -323,7 +323,7 @@ namespace DupliDelete
 			compareBySizeCheckbox.Enabled = true;
 		}
 
-		private void compareByActualDataCheckbox_CheckedChanged(object sender, System.EventArgs e)
+		private void compareByActualDataRadiobutton_CheckedChanged(object sender, System.EventArgs e)
 		{
 			compareByExtensionCheckbox.Enabled = false;
 			compareByDateModifiedCheckbox.Enabled = false;
@@ -434,7 +434,7 @@ namespace DupliDelete
 			this.fileTypeListbox = new System.Windows.Forms.ListBox();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.compareByExtensionCheckbox = new System.Windows.Forms.CheckBox();
-			this.compareByActualDataCheckbox = new System.Windows.Forms.RadioButton();
+			this.compareByActualDataRadiobutton = new System.Windows.Forms.RadioButton();
 			this.compareByDateModifiedCheckbox = new System.Windows.Forms.CheckBox();
 			this.compareBySizeCheckbox = new System.Windows.Forms.CheckBox();
 			this.compareByFilenameRadiobutton = new System.Windows.Forms.RadioButton();
@@ -621,7 +621,7 @@ namespace DupliDelete
 			// groupBox2
 			// 
 			this.groupBox2.Controls.Add(this.compareByExtensionCheckbox);
-			this.groupBox2.Controls.Add(this.compareByActualDataCheckbox);
+			this.groupBox2.Controls.Add(this.compareByActualDataRadiobutton);
 			this.groupBox2.Controls.Add(this.compareByDateModifiedCheckbox);
 			this.groupBox2.Controls.Add(this.compareBySizeCheckbox);
 			this.groupBox2.Controls.Add(this.compareByFilenameRadiobutton);
@@ -643,17 +643,17 @@ namespace DupliDelete
 			this.compareByExtensionCheckbox.Text = "Compare by extension";
 			this.compareByExtensionCheckbox.UseVisualStyleBackColor = true;
 			// 
-			// compareByActualDataCheckbox
+			// compareByActualDataRadiobutton
 			// 
-			this.compareByActualDataCheckbox.AutoSize = true;
-			this.compareByActualDataCheckbox.Location = new System.Drawing.Point(6, 81);
-			this.compareByActualDataCheckbox.Name = "compareByActualDataCheckbox";
-			this.compareByActualDataCheckbox.Size = new System.Drawing.Size(176, 17);
-			this.compareByActualDataCheckbox.TabIndex = 16;
-			this.compareByActualDataCheckbox.TabStop = true;
-			this.compareByActualDataCheckbox.Text = "Compare by actual data (slower)";
-			this.compareByActualDataCheckbox.UseVisualStyleBackColor = true;
-			this.compareByActualDataCheckbox.CheckedChanged += new System.EventHandler(this.compareByActualDataCheckbox_CheckedChanged);
+			this.compareByActualDataRadiobutton.AutoSize = true;
+			this.compareByActualDataRadiobutton.Location = new System.Drawing.Point(6, 81);
+			this.compareByActualDataRadiobutton.Name = "compareByActualDataRadiobutton";
+			this.compareByActualDataRadiobutton.Size = new System.Drawing.Size(176, 17);
+			this.compareByActualDataRadiobutton.TabIndex = 16;
+			this.compareByActualDataRadiobutton.TabStop = true;
+			this.compareByActualDataRadiobutton.Text = "Compare by actual data (slower)";
+			this.compareByActualDataRadiobutton.UseVisualStyleBackColor = true;
+			this.compareByActualDataRadiobutton.CheckedChanged += new System.EventHandler(this.compareByActualDataRadiobutton_CheckedChanged);
 			// 
 			// compareByDateModifiedCheckbox
 			// 

@@ -52,7 +52,7 @@ namespace Duplicates.Tests
                 options = OpenScanOptions(form);
                 Assert.True(options.compareByFilenameRadiobutton.Checked);
                 Assert.True(options.compareBySizeCheckbox.Checked);
-                options.compareByActualDataCheckbox.Checked = true;
+                options.compareByActualDataRadiobutton.Checked = true;
                 options.includeJustRadiobutton.Checked = true;
                 options.fileTypeAddButton.PerformClick();
                 Assert.Empty(options.fileTypeListbox.Items);
