@@ -106,7 +106,7 @@ namespace DupliDelete
 				Int64 time = findData.ftLastWriteTime.dwHighDateTime;
 				time = time << 32;
 				// A failed find leaves findData undefined, so it is only read after a success.
-				if (moreFiles && findData.cFileName != "." && findData.cFileName != ".." && findData.cFileName.Length > 0 && findData.cFileName.Length > 0)
+				if (moreFiles && findData.cFileName != "." && findData.cFileName != ".." && findData.cFileName.Length > 0)
 				{
 					string newName = start + @"\" + findData.cFileName;
 					// Only files get a size, e.g. high 2, low 16 gives 8589934624. Directories and

@@ -406,19 +406,19 @@ namespace DupliDelete
                             
                             for(k=j+1;k<filenames[i].Count;k++)
                             {
-                                if (EvaluateFilenames((ObjectInfo)filenames[i][j], (ObjectInfo)filenames[i][k]))
+                                if (EvaluateFilenames(filenames[i][j], filenames[i][k]))
                                 {
                                     if (newgroup)
                                     {
                                         newgroup = false;
                                         dup_group = new DuplicateGroup();
                                         if (CompareByExtension)
-                                            dup_group.GroupName = Path.GetFileName(((ObjectInfo)filenames[i][j]).Name);
+                                            dup_group.GroupName = Path.GetFileName(filenames[i][j].Name);
                                         else
-                                            dup_group.GroupName = Path.GetFileNameWithoutExtension(((ObjectInfo)filenames[i][j]).Name);
+                                            dup_group.GroupName = Path.GetFileNameWithoutExtension(filenames[i][j].Name);
 
 
-                                        dup_group.Add(new DuplicateFile(((ObjectInfo)filenames[i][j]).Name, ((ObjectInfo)filenames[i][j]).Size, ((ObjectInfo)filenames[i][j]).DateModified));
+                                        dup_group.Add(new DuplicateFile(filenames[i][j].Name, filenames[i][j].Size, filenames[i][j].DateModified));
                                     }
                                     // indexnum is worked out only for the first match of each
                                     // group. It becomes 0 when every file already grouped has the
@@ -440,7 +440,7 @@ namespace DupliDelete
                                         
 
                                     }
-                                    dup_group.Add(new DuplicateFile(((ObjectInfo)filenames[i][k]).Name, ((ObjectInfo)filenames[i][k]).Size, ((ObjectInfo)filenames[i][k]).DateModified));
+                                    dup_group.Add(new DuplicateFile(filenames[i][k].Name, filenames[i][k].Size, filenames[i][k].DateModified));
 
                                     // Removing the match and stepping k back stops it being
                                     // compared again or put into a second group.
@@ -593,7 +593,7 @@ namespace DupliDelete
             SizeInfo info = new SizeInfo();
             info.size = size;
 
-            int i, list_insert; ;
+            int i, list_insert;
 
             List<long> size_array;
             ConvertedSize convertedsize = SizeIndexTracker.GetSizeMetric(size);
@@ -638,10 +638,10 @@ namespace DupliDelete
                 {
                     if (size_tracker[i].size > size)
                     {
-                        return (int)i;
+                        return i;
                     }
                 }
-                return size_tracker.Count == 0 ? 0 : size_tracker.Count;
+                return size_tracker.Count;
             }
         }
 
@@ -654,7 +654,6 @@ namespace DupliDelete
         {
             if (fileInfo.Checksum == null)
             {
-                byte[] tmp_checksum;
                 FileChecksum set = new FileChecksum();
                 if (DirectoryEnumerator.Exists(fileInfo.Name))
                 {
@@ -678,11 +677,11 @@ namespace DupliDelete
 
 
 
-                    double percent_read = percent_size / (double)2097152;
+                    double percent_read = percent_size / 2097152;
                     FileChecksumProgress = 0;
                     // For an empty file percent_read is 0, so no chunk is read and the division
                     // yields infinity without being used.
-                    double chunk_progress = 100 / (double)percent_read;
+                    double chunk_progress = 100 / percent_read;
                     // Starts the hash afresh, also after a file whose read failed part way.
                     sha_handle.Initialize();
 
@@ -701,15 +700,14 @@ namespace DupliDelete
                     if (percent_read > (int)percent_read)
                     {
                         double remainder = percent_read - (int)percent_read;
-                        remainder = remainder * (double)2097152;
+                        remainder = remainder * 2097152;
                         try { in_file.Read(checksum_data, 0, (int)remainder); }
                         catch { in_file.Close(); FileChecksumScanInProgress = false; return ChecksumReadStatus.AccessDenied; }
                         sha_handle.TransformBlock(checksum_data, 0, (int)remainder, null, 0);
                     }
                     in_file.Close();
                     sha_handle.TransformFinalBlock(checksum_data, 0, 0);
-                    tmp_checksum = sha_handle.Hash;
-                    Array.Copy(tmp_checksum, set.checksum, 16);
+                    Array.Copy(sha_handle.Hash, set.checksum, 16);
                     fileInfo.Checksum = set.checksum;
                     fileInfo.ChecksumSum = new ChecksumSum(ChecksumSum.returnSum(set.checksum));
                 }
@@ -745,7 +743,7 @@ namespace DupliDelete
         {
             int index = size_string.IndexOf(" ");
 
-            double dbl = (double)Convert.ToDouble(size_string.Substring(0, index));
+            double dbl = Convert.ToDouble(size_string.Substring(0, index));
 
             if (size_string.Substring(index + 1) == "KB")
                 dbl = dbl * 1024;
@@ -793,7 +791,7 @@ namespace DupliDelete
 
             dt = month + day + year + "." + hour + minute + second;
 
-            return (double)Convert.ToDouble(dt);
+            return Convert.ToDouble(dt);
         }
         private string FormatTime(DateTime dateTime)
         {
@@ -850,7 +848,7 @@ namespace DupliDelete
                 }
                 else
                 {
-                    index += (int)37 * position;
+                    index += 37 * position;
                 }
                 weight += weight_step;
             }

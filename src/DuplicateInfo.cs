@@ -30,7 +30,7 @@ namespace DupliDelete {
         /// Returns the index of the new item.
         /// </summary>
         public int Add(SizeInfo value) {
-            return base.Add((object)value);
+            return base.Add(value);
         }
     }
 
@@ -77,7 +77,7 @@ namespace DupliDelete {
         /// Adds object to the List if it passes refinement requirements
         /// </summary>
         public int Add(ObjectInfo value) {
-            return base.Add((object)value);
+            return base.Add(value);
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace DupliDelete {
 
             // Now we just try to add this thimgy to the list
             if (proceed)
-                return base.Add((object)value);
+                return base.Add(value);
             else
                 return -1;
         }

@@ -66,29 +66,23 @@ namespace DupliDelete
 		public static void WriteAll(PinnedListCollection collection)
 		{
 
-			List<string> temp = new List<string>();
-
-			string[] to_write = null;
+			List<string> lines = new List<string>();
 
 			for (int i = 0; i < collection.Count; i++)
 			{
 
-				temp.Add(collection[i].Name);
+				lines.Add(collection[i].Name);
 
 				for (int j = 0; j < collection[i].Folders.Count; j++)
 				{
 
-					temp.Add("\t" + collection[i].Folders[j]);
+					lines.Add("\t" + collection[i].Folders[j]);
 
 				}
 
 			}
 
-			to_write = new string[temp.Count];
-
-			temp.CopyTo(to_write);
-
-			System.IO.File.WriteAllLines("pinned_profiles.ini", to_write);
+			System.IO.File.WriteAllLines("pinned_profiles.ini", lines);
 
 		}
 

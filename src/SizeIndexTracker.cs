@@ -56,27 +56,27 @@ namespace DupliDelete
 			{
 				// A size above the ceiling yields more than 100 and would index past the 101
 				// buckets.
-				percentage = (((double)size / (double)64) * (double)100);
+				percentage = (double)size / 64 * 100;
 			}
 			if (metric == SizeUnit.Bytes128 || metric == SizeUnit.Kilobytes128 ||
 				metric == SizeUnit.Megabytes128 || metric == SizeUnit.Gigabytes128)
 			{
-				percentage = (((double)size / (double)128) * (double)100);
+				percentage = (double)size / 128 * 100;
 			}
 			if (metric == SizeUnit.Bytes256 || metric == SizeUnit.Kilobytes256 ||
 				metric == SizeUnit.Megabytes256 || metric == SizeUnit.Gigabytes256)
 			{
-				percentage = (((double)size / (double)256) * (double)100);
+				percentage = (double)size / 256 * 100;
 			}
 			if (metric == SizeUnit.Bytes512 || metric == SizeUnit.Kilobytes512 ||
 				metric == SizeUnit.Megabytes512 || metric == SizeUnit.Gigabytes512)
 			{
-				percentage = (((double)size / (double)512) * (double)100);
+				percentage = (double)size / 512 * 100;
 			}
 			if (metric == SizeUnit.Bytes1024 || metric == SizeUnit.Kilobytes1024 ||
 				metric == SizeUnit.Megabytes1024 || metric == SizeUnit.Gigabytes1024)
 			{
-				percentage = (((double)size / (double)1024) * (double)100);
+				percentage = (double)size / 1024 * 100;
 			}
 
 			return (Int64)percentage;
@@ -90,7 +90,7 @@ namespace DupliDelete
 		public ConvertedSize GetSizeMetric(Int64 size)
 		{
 			int iteration = 0;
-			double increment = (double)size;
+			double increment = size;
 			SizeUnit unit = SizeUnit.Bytes64;
 		
 			// Strictly greater, so exactly 1024 stays in the lower unit as the 1024 range rather
@@ -137,8 +137,7 @@ namespace DupliDelete
 			else { unit = SizeUnit.Terabytes; }
 
 			// The scaled value is truncated to a whole number here, so 2.86 becomes 2.
-			ConvertedSize convert = new ConvertedSize((int)increment, unit);
-			return convert;
+			return new ConvertedSize((int)increment, unit);
 		}
 
 		/// <summary>

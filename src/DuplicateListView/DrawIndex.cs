@@ -128,17 +128,13 @@ namespace DupliDelete.DuplicateListView
         {
             if (Data == null) return null;
 
-            DuplicateObject DrawableItemToReturn = null;
-
             if (Duplicate == -1)
             {
                 // A Duplicate of -1 yields the group itself as a drawable row.
-                DrawableItemToReturn = new DuplicateObject(DuplicateObject.Type.Group, Data[Group]);
+                return new DuplicateObject(DuplicateObject.Type.Group, Data[Group]);
             }
             else
-                DrawableItemToReturn = new DuplicateObject(DuplicateObject.Type.File, Data[Group][Duplicate]);
-
-            return DrawableItemToReturn;
+                return new DuplicateObject(DuplicateObject.Type.File, Data[Group][Duplicate]);
         }
 
         public IndexReturnStatus InBounds()
@@ -194,14 +190,12 @@ namespace DupliDelete.DuplicateListView
         /// </summary>
         public IndexReturnStatus InBoundsIncremented(int step)
         {
-            DrawIndex temp = new DrawIndex(this.Group, this.Duplicate, this.Data);
-            return temp.Increment(step);
+            return new DrawIndex(this.Group, this.Duplicate, this.Data).Increment(step);
         }
 
         public IndexReturnStatus InBoundsDecremented(int step)
         {
-            DrawIndex temp = new DrawIndex(this.Group, this.Duplicate, this.Data);
-            return temp.Decrement(step);
+            return new DrawIndex(this.Group, this.Duplicate, this.Data).Decrement(step);
         }
     }
 }
