@@ -75,7 +75,7 @@ namespace DupliDelete
 			// backslash is dropped so joined names get a single separator.
 			if (start[start.Length - 1] == '\\') start = start.Remove(start.Length - 1);
 
-			DirectoryList subfolders = new DirectoryList(start);
+			DirectoryList entries = new DirectoryList(start);
 
 			System.IntPtr handle = System.IntPtr.Zero;
 
@@ -115,13 +115,13 @@ namespace DupliDelete
 					nextObject = new ObjectInfo(newName, (long)size, (findData.dwFileAttributes & FILE_ATTRIBUTE_DIRECTORY) != FILE_ATTRIBUTE_DIRECTORY && findData.dwFileAttributes != 0 ? ObjectInfo.FileType.File : ObjectInfo.FileType.Folder, DateTime.FromFileTime(time + (uint)findData.ftLastWriteTime.dwLowDateTime));
 
 
-					subfolders.Add(nextObject);
+					entries.Add(nextObject);
 
 
 				}
 			}
 			FindClose(handle);
-			return subfolders;
+			return entries;
 		}
 
 		public DirectoryEnumerator()

@@ -134,7 +134,7 @@ namespace DupliDelete
             DuplicateFile dup_file;
             double increment;
             double current_progress = 0;
-            DateTime currentTime = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             bool first = true;
             bool link = false;
             DateTime stopTime;
@@ -503,7 +503,7 @@ namespace DupliDelete
 
 
             stopTime = DateTime.Now;
-            ScanTime = stopTime.Subtract(currentTime);
+            ScanTime = stopTime.Subtract(startTime);
 
             Status = ProgressStatusMode.Finished;
 
@@ -577,9 +577,9 @@ namespace DupliDelete
             
             List<long> size_array;
             ConvertedSize convertedsize = SizeIndexTracker.GetSizeMetric(size);
-            long ms = SizeIndexTracker.GetPercentage(convertedsize.ConvertedLength, convertedsize.Unit);
+            long percentage = SizeIndexTracker.GetPercentage(convertedsize.ConvertedLength, convertedsize.Unit);
 
-            size_array = SizeIndexTracker.GetPercentageIndexArray(ms, convertedsize.Unit);
+            size_array = SizeIndexTracker.GetPercentageIndexArray(percentage, convertedsize.Unit);
             for (i = 0; i < size_array.Count; i++)
             {
                 if (size_data[(int)size_array[i]].size == size)
@@ -597,8 +597,8 @@ namespace DupliDelete
 
             List<long> size_array;
             ConvertedSize convertedsize = SizeIndexTracker.GetSizeMetric(size);
-            long ms = SizeIndexTracker.GetPercentage(convertedsize.ConvertedLength, convertedsize.Unit);
-            size_array = SizeIndexTracker.GetPercentageIndexArray(ms, convertedsize.Unit);
+            long percentage = SizeIndexTracker.GetPercentage(convertedsize.ConvertedLength, convertedsize.Unit);
+            size_array = SizeIndexTracker.GetPercentageIndexArray(percentage, convertedsize.Unit);
 
 
             // The new SizeInfo is appended. Its position is then placed in the tracker's list

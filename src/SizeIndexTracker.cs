@@ -90,54 +90,54 @@ namespace DupliDelete
 		public ConvertedSize GetSizeMetric(Int64 size)
 		{
 			int iteration = 0;
-			double increment = size;
+			double scaled = size;
 			SizeUnit unit = SizeUnit.Bytes64;
 		
 			// Strictly greater, so exactly 1024 stays in the lower unit as the 1024 range rather
 			// than becoming 1 of the next.
-			while (increment > 1024) //Divide by multiplications of 1024
+			while (scaled > 1024) //Divide by multiplications of 1024
 			{
-				increment = (increment / 1024);
+				scaled = (scaled / 1024);
 				iteration++;
 			}
 
 			// Four or more divisions (over 1024 GB) give the Terabytes unit.
 			if (iteration == 0) //Smaller than 1024 bytes
 			{
-				if (increment <= 64) { unit = SizeUnit.Bytes64; }
-				else if (increment <= 128) { unit = SizeUnit.Bytes128; }
-				else if (increment <= 256) { unit = SizeUnit.Bytes256; }
-				else if (increment <= 512) { unit = SizeUnit.Bytes512; }
-				else if (increment <= 1024) { unit = SizeUnit.Bytes1024; }
+				if (scaled <= 64) { unit = SizeUnit.Bytes64; }
+				else if (scaled <= 128) { unit = SizeUnit.Bytes128; }
+				else if (scaled <= 256) { unit = SizeUnit.Bytes256; }
+				else if (scaled <= 512) { unit = SizeUnit.Bytes512; }
+				else if (scaled <= 1024) { unit = SizeUnit.Bytes1024; }
 			}
 			else if (iteration == 1) //Smaller than 1024 KB Files
 			{
-				if (increment <= 64) { unit = SizeUnit.Kilobytes64; }
-				else if (increment <= 128) { unit = SizeUnit.Kilobytes128; }
-				else if (increment <= 256) { unit = SizeUnit.Kilobytes256; }
-				else if (increment <= 512) { unit = SizeUnit.Kilobytes512; }
-				else if (increment <= 1024) { unit = SizeUnit.Kilobytes1024; }
+				if (scaled <= 64) { unit = SizeUnit.Kilobytes64; }
+				else if (scaled <= 128) { unit = SizeUnit.Kilobytes128; }
+				else if (scaled <= 256) { unit = SizeUnit.Kilobytes256; }
+				else if (scaled <= 512) { unit = SizeUnit.Kilobytes512; }
+				else if (scaled <= 1024) { unit = SizeUnit.Kilobytes1024; }
 			}
 			else if (iteration == 2) //Smaller than 1024 MB Files
 			{
-				if (increment <= 64) { unit = SizeUnit.Megabytes64; }
-				else if (increment <= 128) { unit = SizeUnit.Megabytes128; }
-				else if (increment <= 256) { unit = SizeUnit.Megabytes256; }
-				else if (increment <= 512) { unit = SizeUnit.Megabytes512; }
-				else if (increment <= 1024) { unit = SizeUnit.Megabytes1024; }
+				if (scaled <= 64) { unit = SizeUnit.Megabytes64; }
+				else if (scaled <= 128) { unit = SizeUnit.Megabytes128; }
+				else if (scaled <= 256) { unit = SizeUnit.Megabytes256; }
+				else if (scaled <= 512) { unit = SizeUnit.Megabytes512; }
+				else if (scaled <= 1024) { unit = SizeUnit.Megabytes1024; }
 			}
 			else if (iteration == 3) //Smaller than 1024 GB Files
 			{
-				if (increment <= 64) { unit = SizeUnit.Gigabytes64; }
-				else if (increment <= 128) { unit = SizeUnit.Gigabytes128; }
-				else if (increment <= 256) { unit = SizeUnit.Gigabytes256; }
-				else if (increment <= 512) { unit = SizeUnit.Gigabytes512; }
-				else if (increment <= 1024) { unit = SizeUnit.Gigabytes1024; }
+				if (scaled <= 64) { unit = SizeUnit.Gigabytes64; }
+				else if (scaled <= 128) { unit = SizeUnit.Gigabytes128; }
+				else if (scaled <= 256) { unit = SizeUnit.Gigabytes256; }
+				else if (scaled <= 512) { unit = SizeUnit.Gigabytes512; }
+				else if (scaled <= 1024) { unit = SizeUnit.Gigabytes1024; }
 			}
 			else { unit = SizeUnit.Terabytes; }
 
 			// The scaled value is truncated to a whole number here, so 2.86 becomes 2.
-			return new ConvertedSize((int)increment, unit);
+			return new ConvertedSize((int)scaled, unit);
 		}
 
 		/// <summary>
