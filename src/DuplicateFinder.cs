@@ -762,7 +762,6 @@ namespace DupliDelete
         /// </summary>
         private double ConvertDateToDouble(DateTime dateTime)
         {
-            string dt;
             string month = "", day = "", second = "", year = "", hour = "", minute = "";
             if (dateTime.Month < 10)
                 month = "0";
@@ -789,24 +788,17 @@ namespace DupliDelete
             second += dateTime.Second.ToString();
 
 
-            dt = month + day + year + "." + hour + minute + second;
-
-            return Convert.ToDouble(dt);
+            return Convert.ToDouble(month + day + year + "." + hour + minute + second);
         }
         private string FormatTime(DateTime dateTime)
         {
-            string t;
-
             string token = dateTime.Hour >= 12 ? " PM" : " AM";
             // Hour 0 is shown as 12.
-            t = (dateTime.Hour == 0 ? 12 : (dateTime.Hour > 12 ? dateTime.Hour - 12 : dateTime.Hour)) + ":" + (dateTime.Minute < 10 ? "0" + dateTime.Minute.ToString() : dateTime.Minute.ToString()) + token;
-
-            return t;
+            return (dateTime.Hour == 0 ? 12 : (dateTime.Hour > 12 ? dateTime.Hour - 12 : dateTime.Hour)) + ":" + (dateTime.Minute < 10 ? "0" + dateTime.Minute.ToString() : dateTime.Minute.ToString()) + token;
         }
         private string FormatDate(DateTime dateTime)
         {
-            string d = (dateTime.ToLocalTime().Month).ToString() + "/" + (dateTime.ToLocalTime().Day).ToString() + "/" + (dateTime.ToLocalTime().Year).ToString();
-            return d;
+            return (dateTime.ToLocalTime().Month).ToString() + "/" + (dateTime.ToLocalTime().Day).ToString() + "/" + (dateTime.ToLocalTime().Year).ToString();
         }
         /// <summary>
         /// Adds one to any fractional value, so 500.5 becomes 501.5. Whole values pass through
